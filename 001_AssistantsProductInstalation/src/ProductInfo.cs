@@ -112,7 +112,7 @@ namespace AssistantsProductInstalation
         {
             get
             {
-                return Path.Combine(WindowSystem.StartMenuDirectoryPath, "Programs", ProductName, UninstallationAlternativeProductName + ".lnk");
+                return Path.Combine(WindowSystem.StartMenuDirectoryPath, "Programs", OriginProductName, UninstallationAlternativeProductName + ".lnk");
             }
         }
 
@@ -121,7 +121,7 @@ namespace AssistantsProductInstalation
         {
             get
             {
-                return Path.Combine(ProductStartMenuDirectoryPath, ProductName, ProductName + "." + ClickOnceProductReferenceExtension);
+                return Path.Combine(ProductStartMenuDirectoryPath, ProductName + "." + ClickOnceProductReferenceExtension);
             }
         }
 

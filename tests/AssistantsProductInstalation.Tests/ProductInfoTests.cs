@@ -42,6 +42,7 @@ namespace AssistantsProductInstalation.Tests
                 Assert.Equal(Path.Combine(commonPrograms, "Twoj Asystent"), info.AlternativeProductCommonStartMenuDirectoryPath);
                 Assert.Equal(Path.Combine(commonPrograms, "Asystent Dyrektora"), info.OriginProductCommonStartMenuDirectoryPath);
                 Assert.Equal(Path.Combine(programs, "Twój Asystent", "Odinstaluj Twojego Asystenta.lnk"), info.UninstallationProductStatMenuFilePath);
+                Assert.Equal(Path.Combine(programs, "Twój Asystent", "Twój Asystent.appref-ms"), info.ProductStartMenuReferenceFilePath);
 
                 Assert.Equal(Path.Combine(system.AutoStartDirectoryPath, "Twój Asystent.appref-ms"), info.ProductAutoStartFileReferencePath);
             }
