@@ -9,7 +9,6 @@ namespace AssistantsProductInstalation
         /// </summary>
         public static IWindowsSystem Create()
         {
-            var version = System.Environment.OSVersion.Version.Major;
             return new WindowsSystemTen();
         }
     }
